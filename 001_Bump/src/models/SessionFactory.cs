@@ -1,7 +1,9 @@
 using System;
 using NHibernate;
 using NHibernate.Cfg;
-using System.Data;
+using Environment = System.Environment;
+using Configuration = NHibernate.Cfg.Configuration;
+using System.Data.Common;
 using System.Configuration;
 using System.Windows.Forms;
 
@@ -70,7 +72,7 @@ namespace Bump.models {
             return _factory.OpenSession();
         }
 
-        public ISession GetSession(IDbConnection connection) {
+        public ISession GetSession(DbConnection connection) {
             if (!_initialized)
                 Initialize();
             return _factory.OpenSession(connection);

@@ -10,7 +10,6 @@ using System.Runtime.InteropServices;
 using System.Reflection;
 
 using Bump.controllers;
-using Bump.queries;
 using Bump.models;
 using Szotar.WindowsForms;
 
