@@ -335,6 +335,7 @@ namespace Bump.views
             resources.ApplyResources(this.deleteGroupToolStripMenuItem, "deleteGroupToolStripMenuItem");
             this.deleteGroupToolStripMenuItem.Image = global::Bump.Properties.Resources.DelGroup;
             this.deleteGroupToolStripMenuItem.Name = "deleteGroupToolStripMenuItem";
+            this.deleteGroupToolStripMenuItem.Click += new System.EventHandler(this.DelGroupStripButton_Click);
             // 
             // profilesToolStripMenuItem
             // 
