@@ -14,12 +14,14 @@ using System.Xml.Linq;
 namespace System.Management {
     public class InvokeMethodOptions { }
 
-    public class ManagementBaseObject {
+    public class ManagementBaseObject : IDisposable {
         Dictionary<string, object> properties = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         public object this[string name] {
             get { object v; properties.TryGetValue(name, out v); return v; }
             set { properties[name] = value; }
         }
+
+        public void Dispose() { }
     }
 
     public class ManagementObject : ManagementBaseObject {
@@ -65,13 +67,16 @@ namespace System.Management {
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable {
+    public class ManagementObjectCollection : IEnumerable, IDisposable {
         internal List<ManagementObject> items;
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
+        public void Dispose() { }
     }
 
-    public class ManagementClass {
+    public class ManagementClass : IDisposable {
         public ManagementClass(string path) { }
+
+        public void Dispose() { }
 
         internal static string FilePath {
             get {

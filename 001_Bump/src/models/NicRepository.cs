@@ -20,7 +20,10 @@ namespace Bump.models {
                     result.Add(new Nic() { Caption = objMO["Caption"].ToString(), Service = objMO["ServiceName"].ToString(), MAC = objMO["MACAddress"].ToString() });
                     
                 }
+                objMO.Dispose();
             }
+            CS.Dispose();
+            manager.Dispose();
             return result;
         }
     }

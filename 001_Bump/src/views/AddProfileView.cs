@@ -328,7 +328,10 @@ namespace Bump.views {
                             }
                         }
                     }
+                    objMO.Dispose();
                 }
+                objMOC.Dispose();
+                objMC.Dispose();
             } else {
                 MessageBox.Show(Risorse.CHOOSE_NETWORK_CARD);
             }
