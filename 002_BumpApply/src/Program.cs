@@ -76,13 +76,15 @@ namespace BumpApply
             }
             ManagementClass mc = new ManagementClass("Win32_NetworkAdapterConfiguration");
             ManagementObjectCollection objMOC = mc.GetInstances();
+            bool found = false;
 
             foreach (ManagementObject objMO in objMOC)
             {
                 // Only adapters whose Caption equals /NIC: exactly are changed; a non-matching
-                // name leaves every adapter untouched and the tool still exits without error.
+                // name leaves every adapter untouched and the tool exits with code 1.
                 if ((bool)objMO["IPEnabled"] && ((string)objMO["Caption"] == m_NIC))
                 {
+                    found = true;
                     ManagementBaseObject objNewDNS = objMO.GetMethodParameters("SetDNSServerSearchOrder");
 
                     if (m_autoDNS)
@@ -104,8 +106,8 @@ namespace BumpApply
                         }
                     }
                     // DNS is applied before the address, so it changes even if the addressing step
-                    // later fails; the return codes of these calls are never checked.
-                    objMO.InvokeMethod("SetDNSServerSearchOrder", objNewDNS, null);
+                    // later fails; a failing call's return code becomes the exit code.
+                    Check("SetDNSServerSearchOrder", objMO.InvokeMethod("SetDNSServerSearchOrder", objNewDNS, null));
 
                     ManagementBaseObject objTCP = null;
                     ManagementBaseObject objNewGateway = null;
@@ -122,14 +124,33 @@ namespace BumpApply
                     if (m_autoIP)
                     {
                         // DHCP mode ignores the parameter objects filled in above.
-                        objMO.InvokeMethod("EnableDHCP", null, null);
+                        Check("EnableDHCP", objMO.InvokeMethod("EnableDHCP", null, null));
                     }
                     else
                     {
-                        objMO.InvokeMethod("EnableStatic", objTCP, null);
-                        objMO.InvokeMethod("SetGateways", objNewGateway, null);
+                        Check("EnableStatic", objMO.InvokeMethod("EnableStatic", objTCP, null));
+                        Check("SetGateways", objMO.InvokeMethod("SetGateways", objNewGateway, null));
                     }
                 }
+            }
+            if (!found)
+            {
+                Console.Error.WriteLine("No IP-enabled network card has the caption " + m_NIC);
+                Environment.ExitCode = 1;
+            }
+        }
+
+        /// <summary>
+        /// WMI answers 0, or 1 when a restart is needed; any other code means the adapter refused
+        /// the change, and it is reported and kept as the exit code.
+        /// </summary>
+        static void Check(string method, ManagementBaseObject result)
+        {
+            uint code = (uint)result["ReturnValue"];
+            if (code > 1)
+            {
+                Console.Error.WriteLine(method + " failed with code " + code);
+                Environment.ExitCode = (int)code;
             }
         }
     }

@@ -43,6 +43,14 @@ namespace System.Management {
         public ManagementBaseObject InvokeMethod(string methodName, ManagementBaseObject inParameters, InvokeMethodOptions options) {
             XDocument doc = ManagementClass.Load();
             XElement card = doc.Root.Elements().ElementAt(index);
+            ManagementBaseObject result = new ManagementBaseObject();
+            // As WMI does, a malformed address refuses the call and leaves the card as it was:
+            // 70 an IP or DNS address, 66 a subnet mask, 71 a gateway.
+            result["ReturnValue"] = methodName == "SetDNSServerSearchOrder" && !Addresses(inParameters["DNSServerSearchOrder"], false)
+                || methodName == "EnableStatic" && !Addresses(inParameters["IPAddress"], false) ? 70u
+                : methodName == "EnableStatic" && !Addresses(inParameters["SubnetMask"], false) ? 66u
+                : methodName == "SetGateways" && !Addresses(inParameters["DefaultIPGateway"], true) ? 71u : 0u;
+            if ((uint)result["ReturnValue"] != 0) return result;
             switch (methodName) {
                 case "SetDNSServerSearchOrder": Set(card, "DNSServerSearchOrder", inParameters["DNSServerSearchOrder"]); break;
                 case "SetGateways": Set(card, "DefaultIPGateway", inParameters["DefaultIPGateway"]); break;
@@ -54,7 +62,15 @@ namespace System.Management {
                 case "EnableDHCP": Set(card, "DHCPEnabled", true); break;
             }
             doc.Save(ManagementClass.FilePath);
-            return null;
+            return result;
+        }
+
+        /// <summary>
+        /// True when every entry is an IPv4 address in dotted form, or empty where allowed; a null list passes.
+        /// </summary>
+        static bool Addresses(object value, bool emptyAllowed) {
+            IPAddress address;
+            return value == null || ((string[])value).All(v => emptyAllowed && v == "" || v.Split('.').Length == 4 && IPAddress.TryParse(v, out address));
         }
 
         /// <summary>

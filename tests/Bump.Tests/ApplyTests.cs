@@ -38,8 +38,11 @@ namespace Bump.Tests {
 
         [Fact]
         public void StaticThenDhcp() {
-            Run("/NIC:" + nic, "/AUTOIP:false", "/IPADDRESS:10.1.2.3", "/SUBNET:255.255.255.0", "/GATEWAY:10.1.2.1", "/AUTODNS:false", "/DNS1:10.1.2.53", "/DNS2:10.1.2.54");
+            Assert.Equal(0, Run("/NIC:" + nic, "/AUTOIP:false", "/IPADDRESS:10.1.2.3", "/SUBNET:255.255.255.0", "/GATEWAY:10.1.2.1", "/AUTODNS:false", "/DNS1:10.1.2.53", "/DNS2:10.1.2.54"));
             AssertStatic(Card());
+            // An address the card refuses leaves it as it was and fails the run.
+            Assert.Equal(70, Run("/NIC:" + nic, "/AUTOIP:false", "/IPADDRESS:10.1.2.300", "/SUBNET:255.255.255.0", "/GATEWAY:10.1.2.1"));
+            Assert.Equal(new[] { "10.1.2.3" }, Card()["IPAddress"]);
             Run("/NIC:" + nic, "/AUTOIP:true", "/AUTODNS:true");
             Assert.Equal(true, Card()["DHCPEnabled"]);
             Assert.Null(Card()["DNSServerSearchOrder"]);
@@ -47,13 +50,13 @@ namespace Bump.Tests {
 
         [Fact]
         public void AddressBeforeAutoIPFalseIsIgnored() {
-            Run("/NIC:" + nic, "/IPADDRESS:10.9.9.9", "/AUTOIP:false", "/SUBNET:255.255.0.0");
-            Assert.Equal(new[] { "" }, Card()["IPAddress"]);
-            Assert.Equal(new[] { "255.255.0.0" }, Card()["IPSubnet"]);
+            // The empty address sent in its place is refused.
+            Assert.Equal(70, Run("/NIC:" + nic, "/IPADDRESS:10.9.9.9", "/AUTOIP:false", "/SUBNET:255.255.0.0"));
+            Assert.NotEqual(new[] { "10.9.9.9" }, Card()["IPAddress"]);
         }
 
         [Theory]
-        [InlineData("/NIC:no such card", "/AUTOIP:true", 0)]
+        [InlineData("/NIC:no such card", "/AUTOIP:true", 1)]
         [InlineData(null, "/AUTOIP:maybe", 1)]
         public void NothingChanges(string nicSwitch, string autoIP, int exitCode) {
             string before = File.ReadAllText(WmiFile);
