@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Bump.controllers;
 using Bump.models;
@@ -59,7 +60,12 @@ namespace Bump.Tests {
             Assert.Equal(Risorse.INSERTED_GROUP_EXISTS, v.Errors["GroupName"]);
             c.EditAction(new Group { ID = id, Name = "" });
             Assert.Equal(Risorse.INSERT_GROUP_NAME, v.Errors["GroupName"]);
-            Assert.Equal("Home", Assert.Single(r.GetAll()).Name);
+            int work = r.Add(new Group { Name = "Work" });
+            c.EditAction(new Group { ID = work, Name = "Home" });
+            Assert.Equal(Risorse.INSERTED_GROUP_EXISTS, v.Errors["GroupName"]);
+            c.EditAction(new Group { ID = id, Name = "Home" });
+            Assert.Empty(v.Errors);
+            Assert.Equal(new[] { "Home", "Work" }, r.GetAll().Select(g => g.Name));
         }
 
         [Fact]

@@ -46,7 +46,13 @@ namespace Bump.controllers
             if (g.Name == null || g.Name == "") {
                 errors["GroupName"] = Risorse.INSERT_GROUP_NAME;
             }
-                // Edit does not check for duplicate names, unlike AddAction.
+            if (errors.Count == 0) {
+                // Another group's name is refused, as in AddAction; the group may keep its own.
+                Group gr = _groupFactory.GetByName(g.Name);
+                if (gr != null && gr.ID != g.ID) {
+                    errors["GroupName"] = Risorse.INSERTED_GROUP_EXISTS;
+                }
+            }
                 if (errors.Count == 0) {
                     _groupFactory.Edit(g);
                 }
