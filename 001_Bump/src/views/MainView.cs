@@ -1142,6 +1142,7 @@ namespace Bump.views
             profileEditTabPage.Controls.Add(formEditControl);
             profileEditTabPage.UseVisualStyleBackColor = true;
             this.MainTabControl.TabPages.Add(profileEditTabPage);
+            formEditControl.Dock = DockStyle.Fill;
             this.MainTabControl.Visible = true;
             CloseTabButton.Visible = true;
             this.MainTabControl.SelectedTab = profileEditTabPage;
