@@ -41,38 +41,16 @@ namespace Bump.info.renlalin.www {
     /// <remarks/>
     public partial class CurrentVersionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
-        internal CurrentVersionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+        internal CurrentVersionCompletedEventArgs(System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
         }
     }
     
     /// <remarks/>
     public partial class DownloadAddressCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
-        internal DownloadAddressCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+        internal DownloadAddressCompletedEventArgs(System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
         }
     }
 }
