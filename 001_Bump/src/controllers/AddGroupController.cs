@@ -10,9 +10,9 @@ namespace Bump.controllers
     public class AddGroupController:IAddGroupController
     {
         IAddGroupView _addGroupView;
-        IGroupRepository _groupFactory;
-        public AddGroupController(IAddGroupView addGroupView,IGroupRepository groupFactory) {
-            _groupFactory = groupFactory;
+        IGroupRepository _groupRepository;
+        public AddGroupController(IAddGroupView addGroupView,IGroupRepository groupRepository) {
+            _groupRepository = groupRepository;
             _addGroupView = addGroupView;
         }
 
@@ -28,14 +28,14 @@ namespace Bump.controllers
             }
             if (errors.Count == 0) {
                 // Duplicate names are rejected, which keeps GetByName's unique lookup valid.
-                Group gr = _groupFactory.GetByName(g.Name);
+                Group gr = _groupRepository.GetByName(g.Name);
                 if (gr != null) {
                     errors["GroupName"] = Risorse.INSERTED_GROUP_EXISTS;
                 }
 
             }
                 if (errors.Count == 0) {
-                    _groupFactory.Add(g);
+                    _groupRepository.Add(g);
                 }
                 // The view is always called; an empty dictionary means the group was saved.
                 _addGroupView.Add(errors);
@@ -48,20 +48,20 @@ namespace Bump.controllers
             }
             if (errors.Count == 0) {
                 // Another group's name is refused, as in AddAction; the group may keep its own.
-                Group gr = _groupFactory.GetByName(g.Name);
+                Group gr = _groupRepository.GetByName(g.Name);
                 if (gr != null && gr.ID != g.ID) {
                     errors["GroupName"] = Risorse.INSERTED_GROUP_EXISTS;
                 }
             }
                 if (errors.Count == 0) {
-                    _groupFactory.Edit(g);
+                    _groupRepository.Edit(g);
                 }
                 _addGroupView.Edit(errors);
         }
 
         public void LoadDataAction(int id) {
             // A missing id passes null to the view.
-            Group group = _groupFactory.GetById(id);
+            Group group = _groupRepository.GetById(id);
             _addGroupView.LoadData(group);
         }
     }

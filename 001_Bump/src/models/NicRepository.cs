@@ -9,9 +9,9 @@ namespace Bump.models {
         public IList<Nic> GetAll() {
             IList<Nic> result = new List<Nic> ();
             ManagementClass manager = new ManagementClass("Win32_NetworkAdapterConfiguration");
-            ManagementObjectCollection CS = manager.GetInstances();
+            ManagementObjectCollection objMOC = manager.GetInstances();
 
-            foreach (ManagementObject objMO in CS) {
+            foreach (ManagementObject objMO in objMOC) {
 
                 // Only adapters with IP enabled are listed; the indexer uses the property name
                 // case-insensitively.
@@ -22,7 +22,7 @@ namespace Bump.models {
                 }
                 objMO.Dispose();
             }
-            CS.Dispose();
+            objMOC.Dispose();
             manager.Dispose();
             return result;
         }

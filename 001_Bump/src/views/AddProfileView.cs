@@ -278,8 +278,8 @@ namespace Bump.views {
                             if (!(bool)objMO["DHCPEnabled"]) {
                                 // Only the first address and first mask are copied. Any further
                                 // entries are ignored.
-                                String[] i = (String[])objMO["IPAddress"];
-                                IPAddressTextBox.Text = i[0];
+                                String[] ip = (String[])objMO["IPAddress"];
+                                IPAddressTextBox.Text = ip[0];
                                 String[] subnet = (String[])objMO["IPSubnet"];
                                 subnetMaskTextBox.Text = subnet[0];
                                 String[] gateway = (String[])objMO["DefaultIPGateway"];

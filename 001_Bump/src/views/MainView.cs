@@ -1071,8 +1071,8 @@ namespace Bump.views
                 && ProfilesTreeView.SelectedNode.Tag != null
                 && ((string)ProfilesTreeView.SelectedNode.Tag).Substring(0, 1) == "G")
             {
-                int gruopId = int.Parse(((string)ProfilesTreeView.SelectedNode.Tag).Substring(1));
-                _mainController.AddProfileAction(gruopId);
+                int groupId = int.Parse(((string)ProfilesTreeView.SelectedNode.Tag).Substring(1));
+                _mainController.AddProfileAction(groupId);
             }
             else
             {
