@@ -25,7 +25,7 @@ namespace Bump.models {
             }
 
             Group p = obj as Group;
-            if ((object)p == null) {
+            if (p == null) {
                 return false;
             }
 
@@ -42,7 +42,7 @@ namespace Bump.models {
         /// <returns>True if two objects are equeals, false otherwise</returns>
         public virtual bool Equals(Group p) {
             // If parameter is null return false:
-            if ((object)p == null) {
+            if (p == null) {
                 return false;
             }
 

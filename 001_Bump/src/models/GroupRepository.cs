@@ -39,9 +39,8 @@ namespace Bump.models {
             IList<Group> result;
             using (ISession session = SessionFactory.Current.GetSession()) {
                 using (ITransaction transaction = session.BeginTransaction()) {
-                    // The query result is already typed, so the cast only restates it; the list is
-                    // ordered by name.
-                    result = (IList<Group>)session.CreateQuery("FROM Group g Order By g.Name").List<Group>();
+                    // The list is ordered by name.
+                    result = session.CreateQuery("FROM Group g Order By g.Name").List<Group>();
                     transaction.Commit();
                 }
             }
@@ -54,7 +53,7 @@ namespace Bump.models {
                     // The fetch join returns one row per profile, so the transformer collapses
                     // duplicates back to one Group each; groups without profiles stay because of
                     // the LEFT JOIN.
-                    result = (IList<Group>)session.CreateQuery("SELECT g FROM Group g LEFT JOIN FETCH g.Profiles p ORDER BY g.Name").SetResultTransformer(new DistinctRootEntityResultTransformer()).List<Group>();
+                    result = session.CreateQuery("SELECT g FROM Group g LEFT JOIN FETCH g.Profiles p ORDER BY g.Name").SetResultTransformer(new DistinctRootEntityResultTransformer()).List<Group>();
                     transaction.Commit();
                 }
             }

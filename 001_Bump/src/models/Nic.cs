@@ -25,11 +25,9 @@ namespace Bump.models {
         /// </summary>
         public string Name { get {
                 var index = this.Caption.IndexOf("]");
-                var result = "";
                 // With no "]" the index is -1 and Substring(1) drops only the first character; a
                 // null Caption throws.
-                result = Caption.Substring(index + 2);
-                return result;
+                return Caption.Substring(index + 2);
             }
         }
 
@@ -38,7 +36,7 @@ namespace Bump.models {
                         return false;
 
             Nic p = obj as Nic;
-            if ((object)p == null) 
+            if (p == null) 
 
                 return false;
 
@@ -50,7 +48,7 @@ namespace Bump.models {
         // use the NHiberante's advice about the Equals method.
         public virtual bool Equals(Nic p) {
             // If parameter is null return false:
-            if ((object)p == null)  {
+            if (p == null)  {
                 return false;
             }
 

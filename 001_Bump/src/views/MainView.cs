@@ -1004,11 +1004,11 @@ namespace Bump.views
                 
                 if (tag.Substring(0, 1) == "G")
                 {
-                    groupId = int.Parse(((string)ProfilesTreeView.SelectedNode.Tag).Substring(1));
+                    groupId = int.Parse(tag.Substring(1));
                 }
                 else if (tag.Substring(0, 1) == "P")
                 {
-                    profileId = int.Parse(((string)ProfilesTreeView.SelectedNode.Tag).Substring(1));
+                    profileId = int.Parse(tag.Substring(1));
                 }
             }
 
@@ -1199,7 +1199,7 @@ namespace Bump.views
                     try
                     {
                         this.Cursor = Cursors.WaitCursor;
-                        profileId = int.Parse(((string)ProfilesTreeView.SelectedNode.Tag).Substring(1));
+                        profileId = int.Parse(tag.Substring(1));
                         // groupId stays null here, so the group commands are set as for a profile
                         // selection before the edit tab opens.
                         _mainController.EnableEditGroupButtonsByGroupIDAction(groupId);
@@ -1238,7 +1238,7 @@ namespace Bump.views
                         Risorse.BUMP_CONFIRM, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (result == DialogResult.Yes)
                     {
-                        profileId = int.Parse(((string)ProfilesTreeView.SelectedNode.Tag).Substring(1));                        
+                        profileId = int.Parse(tag.Substring(1));                        
                         try
                         {
                             this.Cursor = Cursors.WaitCursor;
@@ -1338,7 +1338,7 @@ namespace Bump.views
                     try
                     {
                         this.Cursor = Cursors.WaitCursor;
-                        profileId = int.Parse(((string)ProfilesTreeView.SelectedNode.Tag).Substring(1));
+                        profileId = int.Parse(tag.Substring(1));
                         _mainController.EnableEditGroupButtonsByGroupIDAction(groupId);
                         _mainController.EnableEditProfileButtonsByProfileIDAction(profileId);
                         _mainController.EditProfileAction(profileId.Value);
