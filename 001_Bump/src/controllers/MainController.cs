@@ -102,11 +102,5 @@ namespace Bump.controllers {
         public void AddExistingProfilesListViewAction() {
             _mainView.AddExistingProfilesListView();
         }
-        /// <summary>
-        /// Does the same as AddExistingProfilesListViewAction.
-        /// </summary>
-        public void AddExistingProfileListViewAction() {
-            _mainView.AddExistingProfilesListView();
-        }
     }
 }
