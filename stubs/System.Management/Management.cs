@@ -41,16 +41,17 @@ namespace System.Management {
         }
 
         public ManagementBaseObject InvokeMethod(string methodName, ManagementBaseObject inParameters, InvokeMethodOptions options) {
-            XDocument doc = ManagementClass.Load();
-            XElement card = doc.Root.Elements().ElementAt(index);
             ManagementBaseObject result = new ManagementBaseObject();
             // As WMI does, a malformed address refuses the call and leaves the card as it was:
             // 70 an IP or DNS address, 66 a subnet mask, 71 a gateway.
-            result["ReturnValue"] = methodName == "SetDNSServerSearchOrder" && !Addresses(inParameters["DNSServerSearchOrder"], false)
+            uint code = methodName == "SetDNSServerSearchOrder" && !Addresses(inParameters["DNSServerSearchOrder"], false)
                 || methodName == "EnableStatic" && !Addresses(inParameters["IPAddress"], false) ? 70u
                 : methodName == "EnableStatic" && !Addresses(inParameters["SubnetMask"], false) ? 66u
                 : methodName == "SetGateways" && !Addresses(inParameters["DefaultIPGateway"], true) ? 71u : 0u;
-            if ((uint)result["ReturnValue"] != 0) return result;
+            result["ReturnValue"] = code;
+            if (code != 0) return result;
+            XDocument doc = ManagementClass.Load();
+            XElement card = doc.Root.Elements().ElementAt(index);
             switch (methodName) {
                 case "SetDNSServerSearchOrder": Set(card, "DNSServerSearchOrder", inParameters["DNSServerSearchOrder"]); break;
                 case "SetGateways": Set(card, "DefaultIPGateway", inParameters["DefaultIPGateway"]); break;
